@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Axis : MonoBehaviour
+{
+	public int attackRange;
+	public Transform target;
+
+	public Axis()
+	{
+		attackRange = 1;
+	}
+
+	public virtual void Start()
+	{
+		if (target == null && GameObject.FindWithTag("Axis"))
+			target = GameObject.FindWithTag("Axis").transform;
+	}
+
+	public virtual void Update()
+	{
+		Vector3 movetotarget;
+		movetotarget = target.position;
+		Quaternion TargetRotation;
+		TargetRotation = Quaternion.LookRotation(movetotarget - transform.position, Vector3.up);
+		// The rate is deltaTime times 50, so at 60 fps t is about 0.83 and the turn is nearly
+		// instant.
+		transform.rotation = Quaternion.Slerp(transform.rotation, TargetRotation, Time.deltaTime * 50);
+	}
+}

@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ChckpntTime : MonoBehaviour
+{
+	public GameObject Car;
+	public GUISkin guiSkin;
+	public float laptimer;
+	public float timer;
+	public int LapG;
+	[NonSerialized] public static Transform playerTransform;
+
+	public virtual void Start()
+	{
+		playerTransform = Car.transform;
+	}
+
+	public virtual void Update()
+	{
+		timer = timer + Time.deltaTime * (1);
+	}
+
+	/// <summary>
+	/// Only AI4-tagged cars count. Each entry stores the running total, adds a lap and resets the
+	/// player's shared checkpoint index.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		if (!((Component)other).CompareTag("AI4"))
+			return;
+		player.currentCheckpoint = 0;
+		laptimer = timer;
+		LapG++;
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.skin = guiSkin;
+		GUI.Label(new Rect(100, 280, 300, 50), " Lap: " + LapG + "    Time : " + laptimer);
+	}
+}
