@@ -74,6 +74,7 @@ public class TurretControlFire : MonoBehaviour
 		{
 			gun1.gameObject.animation.Play("Fire");
 			leftFlame.renderer.enabled = true;
+			InvokeRepeating("FalconAnimate", gunSpeed, gunSpeed);
 			mode = "attack";
 		}
 	}

@@ -12,12 +12,24 @@ namespace UnityEngine
 		internal static List<GameObject> objects = new List<GameObject>();
 		static HashSet<Component> started = new HashSet<Component>();
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+		internal static List<Invoke> invokes = new List<Invoke>();
+		internal static float time;
+
+		internal class Invoke
+		{
+			public MonoBehaviour target;
+			public string method;
+			public float due;
+			public float rate;
+		}
 
 		public static void NewScene()
 		{
 			objects.Clear();
 			started.Clear();
 			touching.Clear();
+			invokes.Clear();
+			time = 0;
 		}
 
 		// Runs one frame of dt seconds over every object made so far.
@@ -28,9 +40,15 @@ namespace UnityEngine
 			fresh.ForEach(c => Call(c, "Awake"));
 			fresh.ForEach(c => Call(c, "Start"));
 			Time.deltaTime = dt;
+			time += dt;
 			all.ForEach(c => Call(c, "FixedUpdate"));
 			Triggers(all.OfType<Collider>().ToList());
 			all.ForEach(c => Call(c, "Update"));
+			foreach (Invoke invoke in invokes.Where(i => i.due <= time).ToList())
+			{
+				invoke.due += invoke.rate;
+				Call(invoke.target, invoke.method);
+			}
 			GUI.labels.Clear();
 			all.ForEach(c => Call(c, "OnGUI"));
 		}

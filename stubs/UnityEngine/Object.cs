@@ -98,8 +98,14 @@ namespace UnityEngine
 			Console.WriteLine(message);
 		}
 
+		public void InvokeRepeating(string methodName, float time, float repeatRate)
+		{
+			Engine.invokes.Add(new Engine.Invoke { target = this, method = methodName, due = Engine.time + time, rate = repeatRate });
+		}
+
 		public void CancelInvoke()
 		{
+			Engine.invokes.RemoveAll(i => i.target == this);
 		}
 	}
 
