@@ -21,7 +21,7 @@ public class Program
 		return new Vector3(radius * MathF.Sin(a), 0, radius * MathF.Cos(a));
 	}
 
-	static AICarScriptSens AICar(string tag)
+	public static AICarScriptSens AICar(string tag)
 	{
 		var car = Make(tag, 0, 0, 1);
 		var script = car.AddComponent<AICarScriptSens>();
@@ -34,6 +34,30 @@ public class Program
 			wheel.transform.parent = car.transform;
 		}
 		return script;
+	}
+
+	// A wheel mesh under its WheelCollider, 0.7 above the top of a ground sphere.
+	public static AISuspensions Wheel(float x)
+	{
+		Make("Untagged", x, 0, 10).transform.position = new Vector3(x, -10, 0);
+		var wheelCollider = Make("Untagged", x, 0, 0).AddComponent<WheelCollider>();
+		wheelCollider.radius = 0.5f;
+		wheelCollider.suspensionDistance = 0.3f;
+		wheelCollider.transform.position = new Vector3(x, 0.7f, 0);
+		var wheel = Make("Untagged", x, 0, 0).AddComponent<AISuspensions>();
+		wheel.myWheelCollider = wheelCollider;
+		return wheel;
+	}
+
+	// A TurretControlFire with its gun and flame.
+	public static TurretControlFire FireTurret(float x, float z)
+	{
+		var fire = Make("Untagged", x, z, 0).AddComponent<TurretControlFire>();
+		fire.gun1 = Make("Untagged", x, z, 0).transform;
+		fire.gun1.gameObject.AddComponent<Animation>();
+		fire.leftFlame = Make("Untagged", x, z, 0);
+		fire.leftFlame.AddComponent<Renderer>();
+		return fire;
 	}
 
 	public static void Main()
@@ -65,25 +89,14 @@ public class Program
 		sector.CarSpeed = 50;
 		sector.Torque = 300;
 
-		// A wheel mesh under its WheelCollider, above the ground.
-		Make("Untagged", 200, 0, 10).transform.position = new Vector3(200, -10, 0);
-		var wheelCollider = Make("Untagged", 200, 0, 0.5f).AddComponent<WheelCollider>();
-		wheelCollider.radius = 0.5f;
-		wheelCollider.suspensionDistance = 0.3f;
-		wheelCollider.transform.position = new Vector3(200, 0.7f, 0);
-		var wheel = Make("Untagged", 200, 0, 0).AddComponent<AISuspensions>();
-		wheel.myWheelCollider = wheelCollider;
+		var wheel = Wheel(200);
 
 		// The turrets: one at a target in sight, one that only turns to it, one beside the player's track.
 		Make("Target", -100, 20, 1);
 		var turret = Make("Untagged", -100, 0, 0).AddComponent<Turret>();
 		turret.gameObject.AddComponent<Animation>();
 		var turretPlayer = Make("Untagged", -90, 0, 0).AddComponent<TurretPlayer>();
-		var fire = Make("Untagged", OnTrack(56, 25).x, OnTrack(56, 25).z, 0).AddComponent<TurretControlFire>();
-		fire.gun1 = Make("Untagged", 0, 0, 0).transform;
-		fire.gun1.gameObject.AddComponent<Animation>();
-		fire.leftFlame = Make("Untagged", 0, 0, 0);
-		fire.leftFlame.AddComponent<Renderer>();
+		var fire = FireTurret(OnTrack(56, 25).x, OnTrack(56, 25).z);
 		Make("Axis", 10, -200, 0);
 		var axis = Make("Untagged", 0, -190, 0).AddComponent<Axis>();
 
