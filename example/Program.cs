@@ -103,15 +103,13 @@ public class Program
 		// 17 seconds: the player goes round twice at 45 degrees a second; the AI cars at their own speeds.
 		float dt = 0.02f;
 		var speeds = new[] { (ai, 40f), (ai3, 80f), (ai4, 15f) };
+		foreach (var (car, kmh) in speeds)
+			car.wheelRL.rpm = car.wheelRR.rpm = kmh * 1000 / 60 / (2 * Mathf.PI * car.wheelRL.radius);
 		for (float t = 0; t < 17; t += dt)
 		{
 			playerCar.transform.position = OnTrack(50, -20 + 45 * t);
 			foreach (var (car, kmh) in speeds)
-			{
-				float metres = kmh / 3.6f * t;
-				car.transform.position = OnTrack(30, -5 + metres / 30 * 180 / Mathf.PI);
-				car.wheelRL.rpm = car.wheelRR.rpm = kmh * 1000 / 60 / (2 * Mathf.PI * car.wheelRL.radius);
-			}
+				car.transform.position = OnTrack(30, -5 + kmh / 3.6f * t / 30 * 180 / Mathf.PI);
 			Engine.Frame(dt);
 		}
 

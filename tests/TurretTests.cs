@@ -10,7 +10,7 @@ public class TurretTests : Scene
 	public void AxisTurnsToFaceTheAxisTaggedObject()
 	{
 		var axis = Make("Untagged", 0, 0, 0).AddComponent<Axis>();
-		Make("Axis", 10, 0, 0).transform.position = new Vector3(10, 0, 0);
+		Make("Axis", 10, 0, 0);
 		Run(1);
 		Assert.Equal(1, axis.transform.forward.x, 4);
 	}
@@ -55,9 +55,8 @@ public class TurretTests : Scene
 	public void TurretPlayerTurnsToATargetItCanSee()
 	{
 		var turret = Make("Untagged", 0, 0, 0).AddComponent<TurretPlayer>();
-		Make("Target", 10, 0, 1).transform.position = new Vector3(10, 0, 0);
+		Make("Target", 10, 0, 1);
 		var blocker = Make("Untagged", 5, 0, 1);
-		blocker.transform.position = new Vector3(5, 0, 0);
 		Run(1, 0.5f);
 		Assert.Equal(1, turret.transform.forward.z, 4);
 		blocker.transform.position = new Vector3(5, 0, 50);
@@ -77,7 +76,7 @@ public class TurretTests : Scene
 		Assert.True(fire.leftFlame.renderer.enabled);
 		Assert.True(fire.gun1.animation.IsPlaying("Fire"));
 
-		Make("Untagged", 2.5f, 0, 0.5f).transform.position = new Vector3(2.5f, 0, 0);
+		Make("Untagged", 2.5f, 0, 0.5f);
 		Run(1, 0.25f);
 		Assert.Equal("idle", TurretControlFire.mode);
 		Assert.False(fire.leftFlame.renderer.enabled);

@@ -46,8 +46,9 @@ namespace UnityEngine
 						continue;
 					N.Vector3 m = origin.n - collider.transform.position.n;
 					float b = N.Vector3.Dot(m, d);
-					float disc = b * b - m.LengthSquared() + collider.radius * collider.radius;
-					if (disc < 0 || m.LengthSquared() <= collider.radius * collider.radius)
+					float outside = m.LengthSquared() - collider.radius * collider.radius;
+					float disc = b * b - outside;
+					if (outside <= 0 || disc < 0)
 						continue;
 					float t = -b - MathF.Sqrt(disc);
 					if (t >= 0 && t <= nearest)
