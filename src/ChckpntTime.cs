@@ -22,14 +22,12 @@ public class ChckpntTime : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Only AI4-tagged cars count. Each entry stores the running total, adds a lap and resets the
-	/// player's shared checkpoint index.
+	/// Only AI4-tagged cars count. Each entry stores the running total and adds a lap.
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
 		if (!((Component)other).CompareTag("AI4"))
 			return;
-		player.currentCheckpoint = 0;
 		laptimer = timer;
 		LapG++;
 	}

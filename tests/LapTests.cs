@@ -72,7 +72,7 @@ public class LapTests : Scene
 		player.currentCheckpoint = 2;
 		Drive(Make("AI4", 100, 100, 1), finish);
 		Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { ai.LapG, ai3.LapG, ai4.LapG, last.LapG });
-		Assert.Equal(0, player.currentCheckpoint);
+		Assert.Equal(2, player.currentCheckpoint);
 		var times = new[] { ai.laptimer, ai3.laptimer, ai4.laptimer, last.laptimer };
 		Assert.Equal(times.Select(t => " Lap: 1    Time : " + t), GUI.labels.Select(l => l.text).Skip(2));
 	}
