@@ -121,7 +121,7 @@ public class Program
 		Console.WriteLine("Wheel mesh height: " + wheel.transform.position.y);
 		Console.WriteLine("Turret firing: " + turret.animation.IsPlaying("Fire") + ", facing " + turret.transform.forward);
 		Console.WriteLine("TurretPlayer facing " + turretPlayer.transform.forward);
-		Console.WriteLine("TurretControlFire: mode " + TurretControlFire.mode + ", flame on " + fire.leftFlame.renderer.enabled + ", gun firing " + fire.gun1.animation.IsPlaying("Fire") + ", facing " + fire.transform.forward);
+		Console.WriteLine("TurretControlFire: mode " + fire.mode + ", flame on " + fire.leftFlame.renderer.enabled + ", gun firing " + fire.gun1.animation.IsPlaying("Fire") + ", facing " + fire.transform.forward);
 		Console.WriteLine("Axis facing " + axis.transform.forward);
 	}
 }

@@ -11,11 +11,10 @@ public class TurretControlFire : MonoBehaviour
 	public Transform gun1;
 
 	/// <summary>
-	/// Static, so every TurretControlFire shares one mode; once any turret attacks, the others skip
-	/// their start effects until one disengages.
+	/// Each TurretControlFire keeps its own mode.
 	/// </summary>
 	[NonSerialized]
-	public static string mode = "idle";
+	public string mode = "idle";
 	public virtual void Awake()
 	{
 		// Needs an object tagged "Player" when this wakes, or reading .transform on the null

@@ -10,7 +10,6 @@ public class Scene
 	{
 		Engine.NewScene();
 		player.currentCheckpoint = 0;
-		TurretControlFire.mode = "idle";
 	}
 
 	public static void Run(int frames, float dt = 0.02f)

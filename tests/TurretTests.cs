@@ -72,13 +72,13 @@ public class TurretTests : Scene
 		car.transform.position = new Vector3(5, 0, 0);
 		Run(1, 0.25f);
 		Assert.Equal(1, fire.transform.forward.x, 4);
-		Assert.Equal("attack", TurretControlFire.mode);
+		Assert.Equal("attack", fire.mode);
 		Assert.True(fire.leftFlame.renderer.enabled);
 		Assert.True(fire.gun1.animation.IsPlaying("Fire"));
 
 		Make("Untagged", 2.5f, 0, 0.5f);
 		Run(1, 0.25f);
-		Assert.Equal("idle", TurretControlFire.mode);
+		Assert.Equal("idle", fire.mode);
 		Assert.False(fire.leftFlame.renderer.enabled);
 		Assert.True(fire.gun1.animation.IsPlaying("Stop"));
 
@@ -95,6 +95,7 @@ public class TurretTests : Scene
 		var car = Make("Player", 0, 5, 1);
 		var fire = FireTurret(0, 0);
 		fire.gunSpeed = 4 / 64f;
+		var farTurret = FireTurret(0, 50);
 		string seen = "";
 		for (int i = 0; i < 12; i++)
 		{
@@ -102,10 +103,12 @@ public class TurretTests : Scene
 			seen += fire.leftFlame.renderer.enabled ? "1" : "0";
 		}
 		Assert.Equal("111100001111", seen);
+		Assert.Equal("idle", farTurret.mode);
+		Assert.False(farTurret.leftFlame.renderer.enabled);
 
 		car.transform.position = new Vector3(0, 0, 20);
 		Run(12, 1 / 64f);
-		Assert.Equal("idle", TurretControlFire.mode);
+		Assert.Equal("idle", fire.mode);
 		Assert.False(fire.leftFlame.renderer.enabled);
 		Assert.True(fire.gun1.animation.IsPlaying("Stop"));
 	}
