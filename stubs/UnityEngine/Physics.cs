@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's physics: every collider is a sphere, with no bodies or forces.
 using System;
+using System.Linq;
 using N = System.Numerics;
 
 namespace UnityEngine
@@ -37,25 +38,19 @@ namespace UnityEngine
 			hitInfo = new RaycastHit();
 			N.Vector3 d = N.Vector3.Normalize(direction.n);
 			float nearest = maxDistance;
-			foreach (GameObject o in Engine.objects)
+			foreach (Collider collider in Engine.objects.SelectMany(o => o.components).OfType<Collider>())
 			{
-				foreach (Component c in o.components)
+				N.Vector3 m = origin.n - collider.transform.position.n;
+				float b = N.Vector3.Dot(m, d);
+				float outside = m.LengthSquared() - collider.radius * collider.radius;
+				float disc = b * b - outside;
+				if (outside <= 0 || disc < 0)
+					continue;
+				float t = -b - MathF.Sqrt(disc);
+				if (t >= 0 && t <= nearest)
 				{
-					Collider collider = c as Collider;
-					if (collider == null)
-						continue;
-					N.Vector3 m = origin.n - collider.transform.position.n;
-					float b = N.Vector3.Dot(m, d);
-					float outside = m.LengthSquared() - collider.radius * collider.radius;
-					float disc = b * b - outside;
-					if (outside <= 0 || disc < 0)
-						continue;
-					float t = -b - MathF.Sqrt(disc);
-					if (t >= 0 && t <= nearest)
-					{
-						nearest = t;
-						hitInfo = new RaycastHit { point = new Vector3(origin.n + d * t), collider = collider, transform = collider.transform };
-					}
+					nearest = t;
+					hitInfo = new RaycastHit { point = new Vector3(origin.n + d * t), collider = collider, transform = collider.transform };
 				}
 			}
 			return hitInfo.collider != null;
