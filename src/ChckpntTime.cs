@@ -26,7 +26,7 @@ public class ChckpntTime : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (!((Component)other).CompareTag("AI4"))
+		if (!other.CompareTag("AI4"))
 			return;
 		laptimer = timer;
 		LapG++;

@@ -23,7 +23,7 @@ public class ChckpntTimeAI2 : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (!((Component)other).CompareTag("AI"))
+		if (!other.CompareTag("AI"))
 			return;
 		// laptimer holds the total time since Start at this crossing, not one lap's length. Only
 		// AI-tagged cars count.

@@ -23,7 +23,7 @@ public class ChckpntTimeAI3 : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (!((Component)other).CompareTag("AI3"))
+		if (!other.CompareTag("AI3"))
 			return;
 		// laptimer stores the running total at each crossing, not a single lap's duration. Only
 		// AI3-tagged cars trigger it.

@@ -23,7 +23,7 @@ public class ChckpntTimeAI4 : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (!((Component)other).CompareTag("AI4"))
+		if (!other.CompareTag("AI4"))
 			return;
 		// The time recorded is the total elapsed since Start, not the last lap alone. Only
 		// AI4-tagged cars are counted.

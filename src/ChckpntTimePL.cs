@@ -24,13 +24,13 @@ public class ChckpntTimePL : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (!((Component)other).CompareTag("Player"))
+		if (!other.CompareTag("Player"))
 			return;
 		// This acts only when this trigger is the player's current checkpoint. Before the last
 		// entry it only moves the index from 0 to 1. At the last entry it wraps to 0 and counts a
 		// lap.
-		if (transform == ((player)((Component)playerTransform).GetComponent(typeof(player))).checkPointArray[player.currentCheckpoint].transform)
-			if (player.currentCheckpoint + 1 < ((player)((Component)playerTransform).GetComponent(typeof(player))).checkPointArray.Length)
+		if (transform == ((player)playerTransform.GetComponent(typeof(player))).checkPointArray[player.currentCheckpoint].transform)
+			if (player.currentCheckpoint + 1 < ((player)playerTransform.GetComponent(typeof(player))).checkPointArray.Length)
 			{
 				if (player.currentCheckpoint == 0)
 					player.currentCheckpoint++;

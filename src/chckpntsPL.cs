@@ -14,11 +14,11 @@ public class chckpntsPL : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (!((Component)other).CompareTag("Player"))
+		if (!other.CompareTag("Player"))
 			return;
 		// Only the player's next expected checkpoint advances the index, so checkpoints count only
 		// in order.
-		if (transform == ((player)((Component)playerTransform).GetComponent(typeof(player))).checkPointArray[player.currentCheckpoint].transform)
+		if (transform == ((player)playerTransform.GetComponent(typeof(player))).checkPointArray[player.currentCheckpoint].transform)
 			player.currentCheckpoint++;
 	}
 }
