@@ -18,7 +18,7 @@ public class ChckpntTime : MonoBehaviour
 
 	public virtual void Update()
 	{
-		timer = timer + Time.deltaTime * (1);
+		timer = timer + Time.deltaTime;
 	}
 
 	/// <summary>

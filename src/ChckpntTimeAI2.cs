@@ -18,7 +18,7 @@ public class ChckpntTimeAI2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		timer = timer + Time.deltaTime * (1);
+		timer = timer + Time.deltaTime;
 	}
 
 	public virtual void OnTriggerEnter(Collider other)

@@ -18,7 +18,7 @@ public class ChckpntTimeAI4 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		timer = timer + Time.deltaTime * (1);
+		timer = timer + Time.deltaTime;
 	}
 
 	public virtual void OnTriggerEnter(Collider other)

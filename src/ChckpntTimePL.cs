@@ -19,7 +19,7 @@ public class ChckpntTimePL : MonoBehaviour
 
 	public virtual void Update()
 	{
-		timer = timer + Time.deltaTime * (1);
+		timer = timer + Time.deltaTime;
 	}
 
 	public virtual void OnTriggerEnter(Collider other)

@@ -16,7 +16,7 @@ public class LapTimer : MonoBehaviour
 	public virtual void Update()
 	{
 		// This counts seconds since Start. Nothing here resets or displays it.
-		timer = timer + Time.deltaTime * (1);
+		timer = timer + Time.deltaTime;
 	}
 
 	public virtual void OnGUI()
