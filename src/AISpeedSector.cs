@@ -12,8 +12,7 @@ public class AISpeedSector : MonoBehaviour
 	{
 		if (other.tag == "AI" || other.tag == "AI3" || other.tag == "AI4")
 		{
-			float currentSpeed;
-			currentSpeed = ((AICarScriptSens)other.transform.root.GetComponent(typeof(AICarScriptSens))).currentSpeed;
+			float currentSpeed = ((AICarScriptSens)other.transform.root.GetComponent(typeof(AICarScriptSens))).currentSpeed;
 			// Torque is applied only while the car is at or below CarSpeed; faster cars keep their
 			// current rear-wheel torque.
 			if (currentSpeed <= CarSpeed)

@@ -20,12 +20,9 @@ public class Axis : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 movetotarget;
-		movetotarget = target.position;
-		Quaternion TargetRotation;
-		TargetRotation = Quaternion.LookRotation(movetotarget - transform.position, Vector3.up);
+		Quaternion targetRotation = Quaternion.LookRotation(target.position - transform.position, Vector3.up);
 		// The rate is deltaTime times 50, so at 60 fps t is about 0.83 and the turn is nearly
 		// instant.
-		transform.rotation = Quaternion.Slerp(transform.rotation, TargetRotation, Time.deltaTime * 50);
+		transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * 50);
 	}
 }

@@ -29,13 +29,6 @@ public class TurretControlFire : MonoBehaviour
 		{
 			var targetRotation = Quaternion.LookRotation(target.position - transform.position, Vector3.up);
 			transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * 4.5f);
-
-			var forward = transform.forward;
-			var targetDir = target.position - transform.position;
-			var angle = Vector3.Angle(targetDir,forward);
-			if (angle < 10) 
-			{
-			}
 		}
 	}
 	

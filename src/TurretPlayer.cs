@@ -32,10 +32,6 @@ public class TurretPlayer : MonoBehaviour
 		
 		var targetRotation = Quaternion.LookRotation(targetPosition - transform.position, Vector3.up);
 		transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * 2);
-
-		var forward = transform.TransformDirection(Vector3.forward);
-		var targetDir = target.position - transform.position;
-		
 	}
 	
 	/// <summary>
